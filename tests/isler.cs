@@ -84,6 +84,7 @@ public class isler {
         s.yuru.gUpdate();
         Assert.Equal(34, s.player.transform.position.z, 3);
         Assert.Equal(30, s.player.transform.position.x);
+        Assert.Equal(2, s.player.transform.position.y);
     }
 
     [Fact]

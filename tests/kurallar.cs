@@ -128,17 +128,6 @@ public class kurallar {
     }
 
     [Fact]
-    public void yururken_yukseklik_degismez() {
-        var s = new sahne();
-        s.player.transform.forward = new Vector3(0.6f, -0.8f, 0);
-        s.kare(dokun(TouchPhase.Began, s.yuru.buton));
-        for (var i = 0; i < 60; i++) s.kare(new Touch[0]);
-        Assert.Equal(2, s.player.transform.position.y);
-        Assert.Equal(32.4, s.player.transform.position.x, 3);
-        Assert.Equal(30, s.player.transform.position.z);
-    }
-
-    [Fact]
     public void dugme_disindaki_dokunus_yurutmez() {
         var s = new sahne();
         s.kare(new[] { new Touch { phase = TouchPhase.Began, position = new Vector2(10, 700) } });
