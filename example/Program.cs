@@ -52,6 +52,14 @@ s.kur.hUpdate();
 s.kur.hOnMouseDrag();
 s.kur.hOnMouseUp();
 foreach (var blok in sahne.bul("odun(Clone)")) Console.WriteLine($"  odunsecili by hUpdate, hOnMouseDrag, hOnMouseUp: odun(Clone) at {blok.transform.position}, odunsayi {s.bar.odunsayi}");
+PlayerPrefs.SetString("hangikutusecili", "topraksecili");
+var topraklar = sahne.bul("toprak(Clone)").Length;
+Console.Write($"  topraksecili with topraksayi {s.bar.topraksayi}, released twice:");
+for (var i = 0; i < 2; i++) {
+    s.kare(new[] { sahne.dokun(TouchPhase.Ended, s.kur.buton) });
+    Console.Write($" {sahne.bul("toprak(Clone)").Length - topraklar} toprak(Clone) placed, topraksayi {s.bar.topraksayi};");
+}
+Console.WriteLine();
 
 Console.WriteLine($"\nWalk forward one second from {s.player.transform.position}");
 s.kare(new[] { sahne.dokun(TouchPhase.Began, s.yuru.buton) });

@@ -94,9 +94,10 @@ public class duzenkur : MonoBehaviour {
 					Instantiate (tas0turkuaz, r.transform.position + r.normal, Quaternion.identity);
 					}
 				else if (bloknumara == 11){
+					if(baglaaltbar.GetComponent<alttakibar>().topraksayi >= 1){
 					Instantiate (toprak, r.transform.position + r.normal, Quaternion.identity);
 					baglaaltbar.GetComponent<alttakibar>().topraksayi = baglaaltbar.GetComponent<alttakibar>().topraksayi - 1;
-					}
+					}}
 				else if (bloknumara == 12){
 					if(baglaaltbar.GetComponent<alttakibar>().uretimsayi >= 1){
 					Instantiate (uretim, r.transform.position + r.normal, Quaternion.identity);
@@ -191,9 +192,10 @@ public class duzenkur : MonoBehaviour {
 			Instantiate (tas0turkuaz, r.transform.position + r.normal, Quaternion.identity);
 			}
 		else if (bloknumara == 11){
+			if(baglaaltbar.GetComponent<alttakibar>().topraksayi >= 1){
 			Instantiate (toprak, r.transform.position + r.normal, Quaternion.identity);
 			baglaaltbar.GetComponent<alttakibar>().topraksayi = baglaaltbar.GetComponent<alttakibar>().topraksayi - 1;
-			}
+			}}
 		else if (bloknumara == 12){
 			if(baglaaltbar.GetComponent<alttakibar>().uretimsayi >= 1){
 			Instantiate (uretim, r.transform.position + r.normal, Quaternion.identity);

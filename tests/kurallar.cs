@@ -91,10 +91,10 @@ public class kurallar {
         Assert.True(s.kazma.salla);
     }
 
-    // Each choice places its block one face out from the aimed block while its count lasts; toprak and the
-    // coloured stones, set in bloknumara by the Inspector, take no count check.
+    // Each choice places its block one face out from the aimed block while its count lasts; the coloured
+    // stones, set in bloknumara by the Inspector, take no count check.
     [Theory]
-    [InlineData("topraksecili", 0, "toprak", "topraksayi", 2)]
+    [InlineData("topraksecili", 0, "toprak", "topraksayi", 1)]
     [InlineData("tassecili", 0, "tas", "tassayi", 1)]
     [InlineData("odunsecili", 0, "odun", "odunsayi", 1)]
     [InlineData("camsecili", 0, "cam", "camsayi", 1)]
