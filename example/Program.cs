@@ -5,6 +5,8 @@ using UnityEngine;
 
 var s = new sahne();
 var bos = new Touch[0];
+var kayar = new[] { new Touch { phase = TouchPhase.Moved, position = new Vector2(10, 700) } };
+var biter = new[] { new Touch { phase = TouchPhase.Ended, position = new Vector2(10, 700) } };
 Console.WriteLine($"Screen {Screen.width}x{Screen.height}");
 Console.WriteLine($"break button pixelInset {s.parcala.guiTexture.pixelInset}");
 Console.WriteLine($"place button pixelInset {s.kur.guiTexture.pixelInset}");
@@ -25,6 +27,10 @@ while (sahne.sahnede(s.hedef)) {
 Console.WriteLine($"  broken after {kareler} held frames: topraksayi {s.bar.topraksayi}, exp.tecrube {s.exp.tecrube}");
 s.kare(new[] { sahne.dokun(TouchPhase.Ended, s.parcala.buton) });
 Console.WriteLine($"  released: kazma.salla {s.kazma.salla}, kirmasuresi {s.parcala.kirmasuresi}, texture {s.parcala.guiTexture.texture.name}");
+for (var i = 0; i < 10; i++) s.kare(new[] { sahne.dokun(TouchPhase.Stationary, s.parcala.buton) });
+s.kare(kayar);
+s.kare(biter);
+Console.WriteLine($"  held 10 frames, slid off and lifted: kazma.salla {s.kazma.salla}, kirmasuresi {s.parcala.kirmasuresi}, texture {s.parcala.guiTexture.texture.name}");
 
 var tas = sahne.bul("tas(Clone)")[0];
 Console.WriteLine($"\nBreak by mouse: aimed at {tas.name} at {tas.transform.position}");
@@ -59,7 +65,10 @@ for (var i = 0; i < 2; i++) {
     s.kare(new[] { sahne.dokun(TouchPhase.Ended, s.kur.buton) });
     Console.Write($" {sahne.bul("toprak(Clone)").Length - topraklar} toprak(Clone) placed, topraksayi {s.bar.topraksayi};");
 }
-Console.WriteLine();
+s.kare(new[] { sahne.dokun(TouchPhase.Stationary, s.kur.buton) });
+s.kare(kayar);
+s.kare(biter);
+Console.WriteLine($"\n  held, slid off and lifted: texture {s.kur.guiTexture.texture.name}");
 
 Console.WriteLine($"\nWalk forward one second from {s.player.transform.position}");
 s.kare(new[] { sahne.dokun(TouchPhase.Began, s.yuru.buton) });
@@ -71,6 +80,11 @@ s.yuru.gOnMouseDrag();
 for (var i = 0; i < 30; i++) s.yuru.gUpdate();
 s.yuru.gOnMouseUp();
 Console.WriteLine($"  half a second by gOnMouseDrag, gUpdate, gOnMouseUp: PLAYER at {s.player.transform.position}");
+s.kare(new[] { sahne.dokun(TouchPhase.Began, s.yuru.buton) });
+s.kare(kayar);
+s.kare(biter);
+for (var i = 0; i < 30; i++) s.kare(bos);
+Console.WriteLine($"  pressed, slid off and lifted, then half a second: PLAYER at {s.player.transform.position}, hareket {s.yuru.hareket}, texture {s.yuru.guiTexture.texture.name}");
 
 s.player.transform.position = new Vector3(31, -9.5f, 36);
 Console.WriteLine($"\nFall: PLAYER at {s.player.transform.position}");

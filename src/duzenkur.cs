@@ -39,6 +39,7 @@ public class duzenkur : MonoBehaviour {
 			if (ua.phase == TouchPhase.Stationary && buton.HitTest (ua.position ))
 			{
 				guiTexture.texture= duzenkur2;
+				parmak = ua.fingerId;
 			}
 			else if (ua.phase == TouchPhase.Ended && buton.HitTest (ua.position))
 			{
@@ -109,6 +110,12 @@ public class duzenkur : MonoBehaviour {
 					baglaaltbar.GetComponent<alttakibar>().atessayi = baglaaltbar.GetComponent<alttakibar>().atessayi - 1;
 					}}
 				}
+			}
+			// The finger that showed the pressed look takes it back when it ends or is cancelled
+			// off the button, and places nothing.
+			else if ((ua.phase == TouchPhase.Ended || ua.phase == TouchPhase.Canceled) && ua.fingerId == parmak)
+			{
+				guiTexture.texture= e;
 			}
 		}
 	}
@@ -216,6 +223,10 @@ public class duzenkur : MonoBehaviour {
 	/// 1 cam, 2 depo, 3 odun, 4 tas, 5 to 10 coloured tas, 11 toprak, 12 uretim, 13 ates.
 	/// </summary>
 	public int bloknumara;
+	/// <summary>
+	/// parmak is the fingerId of the touch that last showed the pressed look.
+	/// </summary>
+	int parmak;
 	/// <summary>
 	/// This object must carry an alttakibar component; it holds every stock count read and lowered
 	/// here.

@@ -38,6 +38,11 @@ public class duzenparcala : MonoBehaviour {
 	/// </summary>
 	public float kirmasuresi;
 	
+	/// <summary>
+	/// parmak is the fingerId of the touch that last held the button.
+	/// </summary>
+	int parmak;
+	
 	public virtual void Start () {
 		// The button's rectangle scales with screen size. For example, on 1280×720 it sits at x ≈
 		// 384, y = -240 and measures about 106.7 by 100 pixels.
@@ -86,6 +91,7 @@ public class duzenparcala : MonoBehaviour {
 					if (touches[i].phase == TouchPhase.Stationary) {
 						if (buton.HitTest(touches[i].position)) {
 							guiTexture.texture = duzenparcala2;
+							parmak = touches[i].fingerId;
 							RaycastHit hit1 = new RaycastHit();
 							Ray ray1 = Camera.main.ScreenPointToRay(new Vector3(Screen.width / 2, Screen.height / 2, 1));
 							
@@ -680,10 +686,11 @@ public class duzenparcala : MonoBehaviour {
 							}
 						}
 					}
-					// The reset happens only if the ending touch is over the button. A touch that
-					// ends elsewhere leaves the swing flag and the timer as they were.
-					if (touches[i].phase == TouchPhase.Ended) {
-						if (buton.HitTest(touches[i].position)) {
+					// The reset happens if the ending touch is over the button or is the finger that
+					// held it. Another finger ending elsewhere leaves the swing flag and the timer
+					// as they were.
+					if (touches[i].phase == TouchPhase.Ended || touches[i].phase == TouchPhase.Canceled) {
+						if (buton.HitTest(touches[i].position) || touches[i].fingerId == parmak) {
 							(baglakazma.GetComponent("kazma") as kazma).salla = false;
 							// Releasing always clears the timer, so a partly broken block starts
 							// over on the next hold.

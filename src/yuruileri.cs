@@ -7,6 +7,8 @@ public class yuruileri : MonoBehaviour {
     public GameObject baglaplayer;
     public GUITexture buton;
     public bool hareket;
+    // The fingerId of the touch that started walking.
+    int parmak;
     public virtual void Start() {
         // Places the button from screen size, e.g. 1224x720 gives x 500, y -240, width 102, height
         // 100. Screen.height / 3 is integer division.
@@ -26,11 +28,13 @@ public class yuruileri : MonoBehaviour {
         }
         var touches = Input.touches;
         foreach (var touch in touches) {
-            // A touch toggles walking only if it begins or ends over buton's area.
+            // A touch starts walking only if it begins over buton's area. Walking stops when that
+            // touch, or any touch over the button, ends or is cancelled.
             if (touch.phase == TouchPhase.Began && buton.HitTest(touch.position)) {
                 guiTexture.texture = yuruileri2;
                 hareket = true;
-            } else if (touch.phase == TouchPhase.Ended && buton.HitTest(touch.position)) {
+                parmak = touch.fingerId;
+            } else if ((touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled) && (buton.HitTest(touch.position) || touch.fingerId == parmak)) {
                 guiTexture.texture = u;
                 hareket = false;
             }

@@ -9,6 +9,7 @@ using Object = UnityEngine.Object;
 public class isler {
     static Touch[] dokun(TouchPhase faz, GUITexture dugme) => new[] { sahne.dokun(faz, dugme) };
     static readonly Touch[] bos = new Touch[0];
+    static readonly Touch[] disarida_biter = { new Touch { phase = TouchPhase.Ended, position = new Vector2(10, 700) } };
 
     [Fact]
     public void dokunarak_kirar() {
@@ -29,6 +30,11 @@ public class isler {
         Assert.Equal(2, s.exp.tecrube);
         s.kare(dokun(TouchPhase.Stationary, s.parcala.buton));
         s.kare(dokun(TouchPhase.Ended, s.parcala.buton));
+        Assert.False(s.kazma.salla);
+        Assert.Equal(0, s.parcala.kirmasuresi);
+        Assert.Equal("f", s.parcala.guiTexture.texture.name);
+        for (var i = 0; i < 10; i++) s.kare(dokun(TouchPhase.Stationary, s.parcala.buton));
+        s.kare(disarida_biter);
         Assert.False(s.kazma.salla);
         Assert.Equal(0, s.parcala.kirmasuresi);
         Assert.Equal("f", s.parcala.guiTexture.texture.name);
@@ -68,6 +74,9 @@ public class isler {
         s.kur.hOnMouseUp();
         Assert.Equal(new Vector3(30, 2, 31), sahne.bul("odun(Clone)").Single().transform.position);
         Assert.Equal(0, s.bar.odunsayi);
+        s.kare(dokun(TouchPhase.Stationary, s.kur.buton));
+        s.kare(disarida_biter);
+        Assert.Equal("e", s.kur.guiTexture.texture.name);
     }
 
     [Fact]
@@ -85,6 +94,10 @@ public class isler {
         Assert.Equal(34, s.player.transform.position.z, 3);
         Assert.Equal(30, s.player.transform.position.x);
         Assert.Equal(2, s.player.transform.position.y);
+        s.kare(dokun(TouchPhase.Began, s.yuru.buton));
+        s.kare(disarida_biter);
+        Assert.False(s.yuru.hareket);
+        Assert.Equal("u", s.yuru.guiTexture.texture.name);
     }
 
     [Fact]

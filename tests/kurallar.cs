@@ -81,14 +81,26 @@ public class kurallar {
         }
     }
 
+    // A finger that holds a button lets it go when it ends or is cancelled anywhere; another finger ending
+    // elsewhere leaves the three holds as they are.
     [Fact]
-    public void dugme_disinda_biten_dokunus_sureyi_tutar() {
+    public void dugmeyi_tutan_parmak_birakir_baskasi_birakmaz() {
         var s = new sahne();
-        for (var i = 0; i < 10; i++) s.kare(dokun(TouchPhase.Stationary, s.parcala.buton));
+        var dugmeler = new[] { s.parcala.buton, s.kur.buton, s.yuru.buton };
+        Touch[] parmaklar(TouchPhase faz) => dugmeler.Select((d, i) => { var t = sahne.dokun(faz, d); t.fingerId = i; return t; }).ToArray();
+        s.kare(parmaklar(TouchPhase.Began));
+        for (var i = 0; i < 10; i++) s.kare(parmaklar(TouchPhase.Stationary));
         var sure = s.parcala.kirmasuresi;
-        s.kare(new[] { new Touch { phase = TouchPhase.Ended, position = new Vector2(10, 700) } });
-        Assert.Equal(sure, s.parcala.kirmasuresi);
+        s.kare(parmaklar(TouchPhase.Stationary).Append(new Touch { fingerId = 3, phase = TouchPhase.Ended, position = new Vector2(10, 700) }).ToArray());
+        Assert.Equal(sure + Time.deltaTime, s.parcala.kirmasuresi, 5);
         Assert.True(s.kazma.salla);
+        Assert.True(s.yuru.hareket);
+        Assert.Equal(new[] { "duzenparcala2", "duzenkur2", "yuruileri2" }, dugmeler.Select(d => d.texture.name));
+        s.kare(parmaklar(TouchPhase.Canceled).Select(t => { t.position = new Vector2(10, 700); return t; }).ToArray());
+        Assert.Equal(0, s.parcala.kirmasuresi);
+        Assert.False(s.kazma.salla);
+        Assert.False(s.yuru.hareket);
+        Assert.Equal(new[] { "f", "e", "u" }, dugmeler.Select(d => d.texture.name));
     }
 
     // Each choice places its block one face out from the aimed block while its count lasts; the coloured

@@ -148,6 +148,7 @@ namespace UnityEngine {
     public enum KeyCode { Escape }
 
     public struct Touch {
+        public int fingerId;
         public TouchPhase phase;
         public Vector2 position;
     }
