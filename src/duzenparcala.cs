@@ -102,7 +102,7 @@ public class duzenparcala : MonoBehaviour {
 										// aim moves to another block while the button is held, the
 										// accumulated time carries over to the new target.
 										kirmasuresi = kirmasuresi += Time.deltaTime;
-										(baglakazma.GetComponent("kazma") as kazma).salla = true;
+										baglakazma.GetComponent<kazma>().salla = true;
 										
 										// Each stage check below is a separate if, run in
 										// ascending order, so when ranges overlap the last match
@@ -548,8 +548,8 @@ public class duzenparcala : MonoBehaviour {
 												// checks are exclusive, so only this branch acts
 												// this frame.
 												kirmasuresi = 0;
-												(baglaexp.GetComponent("exp") as exp).tecrube = (baglaexp.GetComponent("exp") as exp).tecrube + 2;
-												(baglaaltbar.GetComponent("alttakibar") as alttakibar).topraksayi = (baglaaltbar.GetComponent("alttakibar") as alttakibar).topraksayi + 1;
+												baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 2;
+												baglaaltbar.GetComponent<alttakibar>().topraksayi = baglaaltbar.GetComponent<alttakibar>().topraksayi + 1;
 												// The collider's GameObject is the one removed, and
 												// the item and experience counters were raised just
 												// before.
@@ -559,8 +559,8 @@ public class duzenparcala : MonoBehaviour {
 										if (hit1.transform.name == "toprak(Clone)") {
 											if (kirmasuresi >= 0.5f) {
 												kirmasuresi = 0;
-												(baglaexp.GetComponent("exp") as exp).tecrube = (baglaexp.GetComponent("exp") as exp).tecrube + 2;
-												(baglaaltbar.GetComponent("alttakibar") as alttakibar).topraksayi = (baglaaltbar.GetComponent("alttakibar") as alttakibar).topraksayi + 1;
+												baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 2;
+												baglaaltbar.GetComponent<alttakibar>().topraksayi = baglaaltbar.GetComponent<alttakibar>().topraksayi + 1;
 												Destroy(hit1.collider.gameObject);
 											}
 										}
@@ -568,8 +568,8 @@ public class duzenparcala : MonoBehaviour {
 											
 											if (kirmasuresi >= 0.8f) {
 												kirmasuresi = 0;
-												(baglaexp.GetComponent("exp") as exp).tecrube = (baglaexp.GetComponent("exp") as exp).tecrube + 3;
-												(baglaaltbar.GetComponent("alttakibar") as alttakibar).tassayi = (baglaaltbar.GetComponent("alttakibar") as alttakibar).tassayi + 1;
+												baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 3;
+												baglaaltbar.GetComponent<alttakibar>().tassayi = baglaaltbar.GetComponent<alttakibar>().tassayi + 1;
 												Destroy(hit1.collider.gameObject);
 											}
 										}
@@ -577,8 +577,8 @@ public class duzenparcala : MonoBehaviour {
 											
 											if (kirmasuresi >= 0.8f) {
 												kirmasuresi = 0;
-												(baglaexp.GetComponent("exp") as exp).tecrube = (baglaexp.GetComponent("exp") as exp).tecrube + 3;
-												(baglaaltbar.GetComponent("alttakibar") as alttakibar).tassayi = (baglaaltbar.GetComponent("alttakibar") as alttakibar).tassayi + 1;
+												baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 3;
+												baglaaltbar.GetComponent<alttakibar>().tassayi = baglaaltbar.GetComponent<alttakibar>().tassayi + 1;
 												Destroy(hit1.collider.gameObject);
 											}
 										}
@@ -589,7 +589,7 @@ public class duzenparcala : MonoBehaviour {
 											
 											if (kirmasuresi >= 1.5f) {
 												kirmasuresi = 0;
-												(baglaexp.GetComponent("exp") as exp).tecrube = (baglaexp.GetComponent("exp") as exp).tecrube + 4;
+												baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 4;
 												Destroy(hit1.collider.gameObject);
 											}
 										}
@@ -597,7 +597,7 @@ public class duzenparcala : MonoBehaviour {
 											
 											if (kirmasuresi >= 1.5f) {
 												kirmasuresi = 0;
-												(baglaexp.GetComponent("exp") as exp).tecrube = (baglaexp.GetComponent("exp") as exp).tecrube + 4;
+												baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 4;
 												Destroy(hit1.collider.gameObject);
 											}
 										}
@@ -606,14 +606,14 @@ public class duzenparcala : MonoBehaviour {
 											if (kirmasuresi >= 2) {
 												
 												kirmasuresi = 0;
-												(baglaexp.GetComponent("exp") as exp).tecrube = (baglaexp.GetComponent("exp") as exp).tecrube + 6;
+												baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 6;
 												Destroy(hit1.collider.gameObject);
 											}
 										}
 										if (hit1.transform.name == "tas0mavi(Clone)") {
 											if (kirmasuresi >= 2) {
 												kirmasuresi = 0;
-												(baglaexp.GetComponent("exp") as exp).tecrube = (baglaexp.GetComponent("exp") as exp).tecrube + 7;
+												baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 7;
 												Destroy(hit1.collider.gameObject);
 											}
 										}
@@ -621,7 +621,7 @@ public class duzenparcala : MonoBehaviour {
 											
 											if (kirmasuresi >= 2) {
 												kirmasuresi = 0;
-												(baglaexp.GetComponent("exp") as exp).tecrube = (baglaexp.GetComponent("exp") as exp).tecrube + 7;
+												baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 7;
 												Destroy(hit1.collider.gameObject);
 											}
 										}
@@ -629,7 +629,7 @@ public class duzenparcala : MonoBehaviour {
 											
 											if (kirmasuresi >= 2.5f) {
 												kirmasuresi = 0;
-												(baglaexp.GetComponent("exp") as exp).tecrube = (baglaexp.GetComponent("exp") as exp).tecrube + 8;
+												baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 8;
 												Destroy(hit1.collider.gameObject);
 											}
 										}
@@ -639,7 +639,7 @@ public class duzenparcala : MonoBehaviour {
 											// soon as the 0.25 s gate passes. It adds to camsayi
 											// but gives no experience.
 											kirmasuresi = 0;
-											(baglaaltbar.GetComponent("alttakibar") as alttakibar).camsayi = (baglaaltbar.GetComponent("alttakibar") as alttakibar).camsayi + 1;
+											baglaaltbar.GetComponent<alttakibar>().camsayi = baglaaltbar.GetComponent<alttakibar>().camsayi + 1;
 											Destroy(hit1.collider.gameObject);
 										}
 										// yaprak is removed once the gate passes, with no
@@ -652,7 +652,7 @@ public class duzenparcala : MonoBehaviour {
 											
 											if (kirmasuresi >= 0.8f) {
 												kirmasuresi = 0;
-												(baglaaltbar.GetComponent("alttakibar") as alttakibar).deposayi = (baglaaltbar.GetComponent("alttakibar") as alttakibar).deposayi + 1;
+												baglaaltbar.GetComponent<alttakibar>().deposayi = baglaaltbar.GetComponent<alttakibar>().deposayi + 1;
 												Destroy(hit1.collider.gameObject);
 											}
 										}
@@ -660,7 +660,7 @@ public class duzenparcala : MonoBehaviour {
 											
 											if (kirmasuresi >= 0.8f) {
 												kirmasuresi = 0;
-												(baglaaltbar.GetComponent("alttakibar") as alttakibar).uretimsayi = (baglaaltbar.GetComponent("alttakibar") as alttakibar).uretimsayi + 1;
+												baglaaltbar.GetComponent<alttakibar>().uretimsayi = baglaaltbar.GetComponent<alttakibar>().uretimsayi + 1;
 												Destroy(hit1.collider.gameObject);
 											}
 										}
@@ -668,7 +668,7 @@ public class duzenparcala : MonoBehaviour {
 											
 											if (kirmasuresi >= 0.8f) {
 												kirmasuresi = 0;
-												(baglaaltbar.GetComponent("alttakibar") as alttakibar).odunsayi = (baglaaltbar.GetComponent("alttakibar") as alttakibar).odunsayi + 1;
+												baglaaltbar.GetComponent<alttakibar>().odunsayi = baglaaltbar.GetComponent<alttakibar>().odunsayi + 1;
 												Destroy(hit1.collider.gameObject);
 											}
 										}
@@ -678,7 +678,7 @@ public class duzenparcala : MonoBehaviour {
 										if (hit1.transform.name == "ates(Clone)") {
 											
 											kirmasuresi = 0;
-											(baglaaltbar.GetComponent("alttakibar") as alttakibar).atessayi = (baglaaltbar.GetComponent("alttakibar") as alttakibar).atessayi + 1;
+											baglaaltbar.GetComponent<alttakibar>().atessayi = baglaaltbar.GetComponent<alttakibar>().atessayi + 1;
 											Destroy(hit1.collider.gameObject);
 										}
 									}
@@ -691,7 +691,7 @@ public class duzenparcala : MonoBehaviour {
 					// as they were.
 					if (touches[i].phase == TouchPhase.Ended || touches[i].phase == TouchPhase.Canceled) {
 						if (buton.HitTest(touches[i].position) || touches[i].fingerId == parmak) {
-							(baglakazma.GetComponent("kazma") as kazma).salla = false;
+							baglakazma.GetComponent<kazma>().salla = false;
 							// Releasing always clears the timer, so a partly broken block starts
 							// over on the next hold.
 							kirmasuresi = 0;
@@ -737,7 +737,7 @@ public class duzenparcala : MonoBehaviour {
 					// Time accumulates here in the same shared timer used by the touch path, so
 					// touch and mouse holds add to one value.
 					kirmasuresi = kirmasuresi += Time.deltaTime;
-					(baglakazma.GetComponent("kazma") as kazma).salla = true;
+					baglakazma.GetComponent<kazma>().salla = true;
 					
 					// These stage thresholds match the touch path. Changing one path's timings
 					// without the other makes mouse and touch breaks differ.
@@ -1198,24 +1198,24 @@ public class duzenparcala : MonoBehaviour {
 							if (kirmasuresi >= 0.5f) {
 								
 								kirmasuresi = 0;
-								(baglaexp.GetComponent("exp") as exp).tecrube = (baglaexp.GetComponent("exp") as exp).tecrube + 2;
-								(baglaaltbar.GetComponent("alttakibar") as alttakibar).topraksayi = (baglaaltbar.GetComponent("alttakibar") as alttakibar).topraksayi + 1;
+								baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 2;
+								baglaaltbar.GetComponent<alttakibar>().topraksayi = baglaaltbar.GetComponent<alttakibar>().topraksayi + 1;
 								Destroy(hit3.collider.gameObject);
 							}
 						}
 						if (hit3.transform.name == "toprak(Clone)") {
 							if (kirmasuresi >= 0.5f) {
 								kirmasuresi = 0;
-								(baglaexp.GetComponent("exp") as exp).tecrube = (baglaexp.GetComponent("exp") as exp).tecrube + 2;
-								(baglaaltbar.GetComponent("alttakibar") as alttakibar).topraksayi = (baglaaltbar.GetComponent("alttakibar") as alttakibar).topraksayi + 1;
+								baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 2;
+								baglaaltbar.GetComponent<alttakibar>().topraksayi = baglaaltbar.GetComponent<alttakibar>().topraksayi + 1;
 								Destroy(hit3.collider.gameObject);
 							}
 						}
 						if (hit3.transform.name == "tas(Clone)") {
 							if (kirmasuresi >= 0.8f) {
 								kirmasuresi = 0;
-								(baglaexp.GetComponent("exp") as exp).tecrube = (baglaexp.GetComponent("exp") as exp).tecrube + 3;
-								(baglaaltbar.GetComponent("alttakibar") as alttakibar).tassayi = (baglaaltbar.GetComponent("alttakibar") as alttakibar).tassayi + 1;
+								baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 3;
+								baglaaltbar.GetComponent<alttakibar>().tassayi = baglaaltbar.GetComponent<alttakibar>().tassayi + 1;
 								Destroy(hit3.collider.gameObject);
 							}
 						}
@@ -1223,29 +1223,29 @@ public class duzenparcala : MonoBehaviour {
 							if (kirmasuresi >= 0.8f) {
 								
 								kirmasuresi = 0;
-								(baglaexp.GetComponent("exp") as exp).tecrube = (baglaexp.GetComponent("exp") as exp).tecrube + 3;
-								(baglaaltbar.GetComponent("alttakibar") as alttakibar).tassayi = (baglaaltbar.GetComponent("alttakibar") as alttakibar).tassayi + 1;
+								baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 3;
+								baglaaltbar.GetComponent<alttakibar>().tassayi = baglaaltbar.GetComponent<alttakibar>().tassayi + 1;
 								Destroy(hit3.collider.gameObject);
 							}
 						}
 						if (hit3.transform.name == "tas0siyah(Clone)") {
 							if (kirmasuresi >= 1.5f) {
 								kirmasuresi = 0;
-								(baglaexp.GetComponent("exp") as exp).tecrube = (baglaexp.GetComponent("exp") as exp).tecrube + 4;
+								baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 4;
 								Destroy(hit3.collider.gameObject);
 							}
 						}
 						if (hit3.transform.name == "tas0krem(Clone)") {
 							if (kirmasuresi >= 1.5f) {
 								kirmasuresi = 0;
-								(baglaexp.GetComponent("exp") as exp).tecrube = (baglaexp.GetComponent("exp") as exp).tecrube + 4;
+								baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 4;
 								Destroy(hit3.collider.gameObject);
 							}
 						}
 						if (hit3.transform.name == "tas0sari(Clone)") {
 							if (kirmasuresi >= 2) {
 								kirmasuresi = 0;
-								(baglaexp.GetComponent("exp") as exp).tecrube = (baglaexp.GetComponent("exp") as exp).tecrube + 6;
+								baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 6;
 								Destroy(hit3.collider.gameObject);
 							}
 						}
@@ -1254,28 +1254,28 @@ public class duzenparcala : MonoBehaviour {
 							if (kirmasuresi >= 2) {
 								
 								kirmasuresi = 0;
-								(baglaexp.GetComponent("exp") as exp).tecrube = (baglaexp.GetComponent("exp") as exp).tecrube + 7;
+								baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 7;
 								Destroy(hit3.collider.gameObject);
 							}
 						}
 						if (hit3.transform.name == "tas0kirmizi(Clone)") {
 							if (kirmasuresi >= 2) {
 								kirmasuresi = 0;
-								(baglaexp.GetComponent("exp") as exp).tecrube = (baglaexp.GetComponent("exp") as exp).tecrube + 7;
+								baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 7;
 								Destroy(hit3.collider.gameObject);
 							}
 						}
 						if (hit3.transform.name == "tas0turkuaz(Clone)") {
 							if (kirmasuresi >= 2.5f) {
 								kirmasuresi = 0;
-								(baglaexp.GetComponent("exp") as exp).tecrube = (baglaexp.GetComponent("exp") as exp).tecrube + 8;
+								baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 8;
 								Destroy(hit3.collider.gameObject);
 							}
 						}
 						if (hit3.transform.name == "cam(Clone)") {
 							kirmasuresi = 0;
 							
-							(baglaaltbar.GetComponent("alttakibar") as alttakibar).camsayi = (baglaaltbar.GetComponent("alttakibar") as alttakibar).camsayi + 1;
+							baglaaltbar.GetComponent<alttakibar>().camsayi = baglaaltbar.GetComponent<alttakibar>().camsayi + 1;
 							Destroy(hit3.collider.gameObject);
 						}
 						if (hit3.transform.name == "yaprak(Clone)") {
@@ -1286,27 +1286,27 @@ public class duzenparcala : MonoBehaviour {
 							if (kirmasuresi >= 0.8f) {
 								
 								kirmasuresi = 0;
-								(baglaaltbar.GetComponent("alttakibar") as alttakibar).deposayi = (baglaaltbar.GetComponent("alttakibar") as alttakibar).deposayi + 1;
+								baglaaltbar.GetComponent<alttakibar>().deposayi = baglaaltbar.GetComponent<alttakibar>().deposayi + 1;
 								Destroy(hit3.collider.gameObject);
 							}
 						}
 						if (hit3.transform.name == "uretim(Clone)") {
 							if (kirmasuresi >= 0.8f) {
 								kirmasuresi = 0;
-								(baglaaltbar.GetComponent("alttakibar") as alttakibar).uretimsayi = (baglaaltbar.GetComponent("alttakibar") as alttakibar).uretimsayi + 1;
+								baglaaltbar.GetComponent<alttakibar>().uretimsayi = baglaaltbar.GetComponent<alttakibar>().uretimsayi + 1;
 								Destroy(hit3.collider.gameObject);
 							}
 						}
 						if (hit3.transform.name == "odun(Clone)") {
 							if (kirmasuresi >= 0.8f) {
 								kirmasuresi = 0;
-								(baglaaltbar.GetComponent("alttakibar") as alttakibar).odunsayi = (baglaaltbar.GetComponent("alttakibar") as alttakibar).odunsayi + 1;
+								baglaaltbar.GetComponent<alttakibar>().odunsayi = baglaaltbar.GetComponent<alttakibar>().odunsayi + 1;
 								Destroy(hit3.collider.gameObject);
 							}
 						}
 						if (hit3.transform.name == "ates(Clone)") {
 							kirmasuresi = 0;
-							(baglaaltbar.GetComponent("alttakibar") as alttakibar).atessayi = (baglaaltbar.GetComponent("alttakibar") as alttakibar).atessayi + 1;
+							baglaaltbar.GetComponent<alttakibar>().atessayi = baglaaltbar.GetComponent<alttakibar>().atessayi + 1;
 							Destroy(hit3.collider.gameObject);
 						}
 					}
@@ -1319,7 +1319,7 @@ public class duzenparcala : MonoBehaviour {
 	/// mouse path always stops the swing and clears the timer.
 	/// </summary>
 	public virtual void OnMouseUp () {
-		(baglakazma.GetComponent("kazma") as kazma).salla = false;
+		baglakazma.GetComponent<kazma>().salla = false;
 		// Zeroing here means the next press starts every block from its first stage.
 		kirmasuresi = 0;
 		guiTexture.texture = f;

@@ -34,7 +34,6 @@ namespace UnityEngine {
             return component;
         }
         public T GetComponent<T>() where T : Component => components.OfType<T>().FirstOrDefault();
-        public Component GetComponent(string type) => components.FirstOrDefault(c => c.GetType().Name == type);
     }
 
     public class Component : Object {
