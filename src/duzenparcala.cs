@@ -101,7 +101,7 @@ public class duzenparcala : MonoBehaviour {
 										// The timer belongs to this button, not to a block. If the
 										// aim moves to another block while the button is held, the
 										// accumulated time carries over to the new target.
-										kirmasuresi = kirmasuresi += Time.deltaTime;
+										kirmasuresi += Time.deltaTime;
 										baglakazma.GetComponent<kazma>().salla = true;
 										
 										// Each stage check below is a separate if, run in
@@ -736,7 +736,7 @@ public class duzenparcala : MonoBehaviour {
 				if (hit3.transform.name != "PLAYER") {
 					// Time accumulates here in the same shared timer used by the touch path, so
 					// touch and mouse holds add to one value.
-					kirmasuresi = kirmasuresi += Time.deltaTime;
+					kirmasuresi += Time.deltaTime;
 					baglakazma.GetComponent<kazma>().salla = true;
 					
 					// These stage thresholds match the touch path. Changing one path's timings
