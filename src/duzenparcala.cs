@@ -92,12 +92,12 @@ public class duzenparcala : MonoBehaviour {
 						if (buton.HitTest(touches[i].position)) {
 							guiTexture.texture = duzenparcala2;
 							parmak = touches[i].fingerId;
-							RaycastHit hit1 = new RaycastHit();
-							Ray ray1 = Camera.main.ScreenPointToRay(new Vector3(Screen.width / 2, Screen.height / 2, 1));
+							RaycastHit hit = new RaycastHit();
+							Ray ray = Camera.main.ScreenPointToRay(new Vector3(Screen.width / 2, Screen.height / 2, 1));
 							
-							if (Physics.Raycast(ray1, out hit1, 5)) {
-								if (hit1.transform.name != "kirilmaz(Clone)") {
-									if (hit1.transform.name != "PLAYER") {
+							if (Physics.Raycast(ray, out hit, 5)) {
+								if (hit.transform.name != "kirilmaz(Clone)") {
+									if (hit.transform.name != "PLAYER") {
 										// The timer belongs to this button, not to a block. If the
 										// aim moves to another block while the button is held, the
 										// accumulated time carries over to the new target.
@@ -109,7 +109,7 @@ public class duzenparcala : MonoBehaviour {
 										// wins. For example, at 0.45 s on cimen, stages 2, 3, 4
 										// and 5 all match and the stored value ends at 5.
 										// Reordering these blocks changes which stage is stored.
-										if (hit1.transform.name == "cimen(Clone)") {
+										if (hit.transform.name == "cimen(Clone)") {
 											
 											// cimen stages from 0.1 s: 2, then 3 from 0.2, 4 from
 											// 0.3, 5 from 0.4 up to 0.485, after which kirilisyok
@@ -142,7 +142,7 @@ public class duzenparcala : MonoBehaviour {
 												PlayerPrefs.SetInt("kirilisyok",1);
 											}
 										}
-										else if (hit1.transform.name == "toprak(Clone)") {
+										else if (hit.transform.name == "toprak(Clone)") {
 											if (kirmasuresi >= 0.1f) {
 												if (kirmasuresi <= 2) {
 													PlayerPrefs.SetInt("kiriliskatman",2);
@@ -167,7 +167,7 @@ public class duzenparcala : MonoBehaviour {
 												PlayerPrefs.SetInt("kirilisyok",1);
 											}
 										}
-										else if (hit1.transform.name == "tas0(Clone)") {
+										else if (hit.transform.name == "tas0(Clone)") {
 											
 											// tas0 stages advance every 0.16 s (2 at 0.16, 3 at
 											// 0.32, 4 at 0.48, 5 at 0.64). kirilisyok is set at
@@ -197,7 +197,7 @@ public class duzenparcala : MonoBehaviour {
 												PlayerPrefs.SetInt("kirilisyok",1);
 											}
 										}
-										else if (hit1.transform.name == "tas(Clone)") {
+										else if (hit.transform.name == "tas(Clone)") {
 											
 											if (kirmasuresi >= 0.16f) {
 												if (kirmasuresi <= 0.32f) {
@@ -224,7 +224,7 @@ public class duzenparcala : MonoBehaviour {
 												PlayerPrefs.SetInt("kirilisyok",1);
 											}
 										}
-										else if (hit1.transform.name == "tas0siyah(Clone)") {
+										else if (hit.transform.name == "tas0siyah(Clone)") {
 											
 											// tas0siyah stages advance every 0.3 s. kirilisyok is
 											// set at 1.485, just under the 1.5 s break.
@@ -253,7 +253,7 @@ public class duzenparcala : MonoBehaviour {
 												PlayerPrefs.SetInt("kirilisyok",1);
 											}
 										}
-										else if (hit1.transform.name == "tas0krem(Clone)") {
+										else if (hit.transform.name == "tas0krem(Clone)") {
 										
 											if (kirmasuresi >= 0.3f) {
 												if (kirmasuresi <= 0.6f) {
@@ -280,7 +280,7 @@ public class duzenparcala : MonoBehaviour {
 												PlayerPrefs.SetInt("kirilisyok",1);
 											}
 										}
-										else if (hit1.transform.name == "tas0sari(Clone)") {
+										else if (hit.transform.name == "tas0sari(Clone)") {
 											
 											// tas0sari stages advance every 0.4 s. kirilisyok is
 											// set at 1.985, just under the 2 s break.
@@ -309,7 +309,7 @@ public class duzenparcala : MonoBehaviour {
 												PlayerPrefs.SetInt("kirilisyok",1);
 											}
 										}
-										else if (hit1.transform.name == "tas0mavi(Clone)") {
+										else if (hit.transform.name == "tas0mavi(Clone)") {
 											
 											if (kirmasuresi >= 0.4f) {
 												if (kirmasuresi <= 0.8f) {
@@ -336,7 +336,7 @@ public class duzenparcala : MonoBehaviour {
 												PlayerPrefs.SetInt("kirilisyok",1);
 											}
 										}
-										else if (hit1.transform.name == "tas0kirmizi(Clone)") {
+										else if (hit.transform.name == "tas0kirmizi(Clone)") {
 											
 											if (kirmasuresi >= 0.4f) {
 												if (kirmasuresi <= 0.8f) {
@@ -363,7 +363,7 @@ public class duzenparcala : MonoBehaviour {
 												PlayerPrefs.SetInt("kirilisyok",1);
 											}
 										}
-										else if (hit1.transform.name == "tas0turkuaz(Clone)") {
+										else if (hit.transform.name == "tas0turkuaz(Clone)") {
 											
 											// tas0turkuaz stages advance every 0.5 s. kirilisyok
 											// is set at 2.485, just under the 2.5 s break.
@@ -392,7 +392,7 @@ public class duzenparcala : MonoBehaviour {
 												PlayerPrefs.SetInt("kirilisyok",1);
 											}
 										}
-										else if (hit1.transform.name == "depo(Clone)") {
+										else if (hit.transform.name == "depo(Clone)") {
 											
 											if (kirmasuresi >= 0.16f) {
 												if (kirmasuresi <= 0.32f) {
@@ -418,34 +418,7 @@ public class duzenparcala : MonoBehaviour {
 												PlayerPrefs.SetInt("kirilisyok",1);
 											}
 										}
-										else if (hit1.transform.name == "uretim(Clone)") {
-											
-											if (kirmasuresi >= 0.16f) {
-												if (kirmasuresi <= 0.32f) {
-													
-													PlayerPrefs.SetInt("kiriliskatman",2);
-												}
-											}
-											if (kirmasuresi >= 0.32f) {
-												if (kirmasuresi <= 0.48f) {
-													PlayerPrefs.SetInt("kiriliskatman",3);
-												}
-											}
-											if (kirmasuresi >= 0.48f) {
-												if (kirmasuresi <= 0.64f) {
-													PlayerPrefs.SetInt("kiriliskatman",4);
-												}
-											}
-											if (kirmasuresi >= 0.64f) {
-												if (kirmasuresi <= 0.785f) {
-													PlayerPrefs.SetInt("kiriliskatman",5);
-												}
-											}
-											if (kirmasuresi >= 0.785f) {
-												PlayerPrefs.SetInt("kirilisyok",1);
-											}
-										}
-										else if (hit1.transform.name == "odun(Clone)") {
+										else if (hit.transform.name == "uretim(Clone)") {
 											
 											if (kirmasuresi >= 0.16f) {
 												if (kirmasuresi <= 0.32f) {
@@ -472,7 +445,34 @@ public class duzenparcala : MonoBehaviour {
 												PlayerPrefs.SetInt("kirilisyok",1);
 											}
 										}
-										else if (hit1.transform.name == "cam(Clone)") {
+										else if (hit.transform.name == "odun(Clone)") {
+											
+											if (kirmasuresi >= 0.16f) {
+												if (kirmasuresi <= 0.32f) {
+													
+													PlayerPrefs.SetInt("kiriliskatman",2);
+												}
+											}
+											if (kirmasuresi >= 0.32f) {
+												if (kirmasuresi <= 0.48f) {
+													PlayerPrefs.SetInt("kiriliskatman",3);
+												}
+											}
+											if (kirmasuresi >= 0.48f) {
+												if (kirmasuresi <= 0.64f) {
+													PlayerPrefs.SetInt("kiriliskatman",4);
+												}
+											}
+											if (kirmasuresi >= 0.64f) {
+												if (kirmasuresi <= 0.785f) {
+													PlayerPrefs.SetInt("kiriliskatman",5);
+												}
+											}
+											if (kirmasuresi >= 0.785f) {
+												PlayerPrefs.SetInt("kirilisyok",1);
+											}
+										}
+										else if (hit.transform.name == "cam(Clone)") {
 											// cam stages start at 0.05 s and change every 0.05 s.
 											// kirilisyok is set at 0.24 and the 0.25 s gate breaks
 											// it on the next pass. Because the upper bounds
@@ -501,7 +501,7 @@ public class duzenparcala : MonoBehaviour {
 												PlayerPrefs.SetInt("kirilisyok",1);
 											}
 										}
-										else if (hit1.transform.name == "yaprak(Clone)") {
+										else if (hit.transform.name == "yaprak(Clone)") {
 											
 											if (kirmasuresi >= 0.05f) {
 												if (kirmasuresi <= 1) {
@@ -536,10 +536,10 @@ public class duzenparcala : MonoBehaviour {
 							// tas0krem 1.5 s; tas0sari, tas0mavi and tas0kirmizi 2 s; tas0turkuaz
 							// 2.5 s. At 60 frames per second (deltaTime ≈ 0.0167), cimen takes
 							// about 30 held frames.
-							if (kirmasuresi >= 0.25f && Physics.Raycast(ray1, out hit1, 5)) {
-								if (hit1.transform.name != "kirilmaz(Clone)") {
-									if (hit1.transform.name != "PLAYER") {
-										if (hit1.transform.name == "cimen(Clone)") {
+							if (kirmasuresi >= 0.25f && Physics.Raycast(ray, out hit, 5)) {
+								if (hit.transform.name != "kirilmaz(Clone)") {
+									if (hit.transform.name != "PLAYER") {
+										if (hit.transform.name == "cimen(Clone)") {
 											if (kirmasuresi >= 0.5f) {
 												
 												// The timer is zeroed before the block is destroyed
@@ -553,133 +553,133 @@ public class duzenparcala : MonoBehaviour {
 												// The collider's GameObject is the one removed, and
 												// the item and experience counters were raised just
 												// before.
-												Destroy(hit1.collider.gameObject);
+												Destroy(hit.collider.gameObject);
 											}
 										}
-										if (hit1.transform.name == "toprak(Clone)") {
+										if (hit.transform.name == "toprak(Clone)") {
 											if (kirmasuresi >= 0.5f) {
 												kirmasuresi = 0;
 												baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 2;
 												baglaaltbar.GetComponent<alttakibar>().topraksayi = baglaaltbar.GetComponent<alttakibar>().topraksayi + 1;
-												Destroy(hit1.collider.gameObject);
+												Destroy(hit.collider.gameObject);
 											}
 										}
-										if (hit1.transform.name == "tas(Clone)") {
+										if (hit.transform.name == "tas(Clone)") {
 											
 											if (kirmasuresi >= 0.8f) {
 												kirmasuresi = 0;
 												baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 3;
 												baglaaltbar.GetComponent<alttakibar>().tassayi = baglaaltbar.GetComponent<alttakibar>().tassayi + 1;
-												Destroy(hit1.collider.gameObject);
+												Destroy(hit.collider.gameObject);
 											}
 										}
-										if (hit1.transform.name == "tas0(Clone)") {
+										if (hit.transform.name == "tas0(Clone)") {
 											
 											if (kirmasuresi >= 0.8f) {
 												kirmasuresi = 0;
 												baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 3;
 												baglaaltbar.GetComponent<alttakibar>().tassayi = baglaaltbar.GetComponent<alttakibar>().tassayi + 1;
-												Destroy(hit1.collider.gameObject);
+												Destroy(hit.collider.gameObject);
 											}
 										}
 										// tas0siyah, tas0krem, tas0sari, tas0mavi, tas0kirmizi and
 										// tas0turkuaz give only experience. No inventory counter
 										// is raised for them.
-										if (hit1.transform.name == "tas0siyah(Clone)") {
+										if (hit.transform.name == "tas0siyah(Clone)") {
 											
 											if (kirmasuresi >= 1.5f) {
 												kirmasuresi = 0;
 												baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 4;
-												Destroy(hit1.collider.gameObject);
+												Destroy(hit.collider.gameObject);
 											}
 										}
-										if (hit1.transform.name == "tas0krem(Clone)") {
+										if (hit.transform.name == "tas0krem(Clone)") {
 											
 											if (kirmasuresi >= 1.5f) {
 												kirmasuresi = 0;
 												baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 4;
-												Destroy(hit1.collider.gameObject);
+												Destroy(hit.collider.gameObject);
 											}
 										}
-										if (hit1.transform.name == "tas0sari(Clone)") {
+										if (hit.transform.name == "tas0sari(Clone)") {
 											
 											if (kirmasuresi >= 2) {
 												
 												kirmasuresi = 0;
 												baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 6;
-												Destroy(hit1.collider.gameObject);
+												Destroy(hit.collider.gameObject);
 											}
 										}
-										if (hit1.transform.name == "tas0mavi(Clone)") {
+										if (hit.transform.name == "tas0mavi(Clone)") {
 											if (kirmasuresi >= 2) {
 												kirmasuresi = 0;
 												baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 7;
-												Destroy(hit1.collider.gameObject);
+												Destroy(hit.collider.gameObject);
 											}
 										}
-										if (hit1.transform.name == "tas0kirmizi(Clone)") {
+										if (hit.transform.name == "tas0kirmizi(Clone)") {
 											
 											if (kirmasuresi >= 2) {
 												kirmasuresi = 0;
 												baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 7;
-												Destroy(hit1.collider.gameObject);
+												Destroy(hit.collider.gameObject);
 											}
 										}
-										if (hit1.transform.name == "tas0turkuaz(Clone)") {
+										if (hit.transform.name == "tas0turkuaz(Clone)") {
 											
 											if (kirmasuresi >= 2.5f) {
 												kirmasuresi = 0;
 												baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 8;
-												Destroy(hit1.collider.gameObject);
+												Destroy(hit.collider.gameObject);
 											}
 										}
-										if (hit1.transform.name == "cam(Clone)") {
+										if (hit.transform.name == "cam(Clone)") {
 											
 											// cam has no threshold of its own, so it breaks as
 											// soon as the 0.25 s gate passes. It adds to camsayi
 											// but gives no experience.
 											kirmasuresi = 0;
 											baglaaltbar.GetComponent<alttakibar>().camsayi = baglaaltbar.GetComponent<alttakibar>().camsayi + 1;
-											Destroy(hit1.collider.gameObject);
+											Destroy(hit.collider.gameObject);
 										}
 										// yaprak is removed once the gate passes, with no
 										// experience and no item.
-										if (hit1.transform.name == "yaprak(Clone)") {
+										if (hit.transform.name == "yaprak(Clone)") {
 											kirmasuresi = 0;
-											Destroy(hit1.collider.gameObject);
+											Destroy(hit.collider.gameObject);
 										}
-										if (hit1.transform.name == "depo(Clone)") {
+										if (hit.transform.name == "depo(Clone)") {
 											
 											if (kirmasuresi >= 0.8f) {
 												kirmasuresi = 0;
 												baglaaltbar.GetComponent<alttakibar>().deposayi = baglaaltbar.GetComponent<alttakibar>().deposayi + 1;
-												Destroy(hit1.collider.gameObject);
+												Destroy(hit.collider.gameObject);
 											}
 										}
-										if (hit1.transform.name == "uretim(Clone)") {
+										if (hit.transform.name == "uretim(Clone)") {
 											
 											if (kirmasuresi >= 0.8f) {
 												kirmasuresi = 0;
 												baglaaltbar.GetComponent<alttakibar>().uretimsayi = baglaaltbar.GetComponent<alttakibar>().uretimsayi + 1;
-												Destroy(hit1.collider.gameObject);
+												Destroy(hit.collider.gameObject);
 											}
 										}
-										if (hit1.transform.name == "odun(Clone)") {
+										if (hit.transform.name == "odun(Clone)") {
 											
 											if (kirmasuresi >= 0.8f) {
 												kirmasuresi = 0;
 												baglaaltbar.GetComponent<alttakibar>().odunsayi = baglaaltbar.GetComponent<alttakibar>().odunsayi + 1;
-												Destroy(hit1.collider.gameObject);
+												Destroy(hit.collider.gameObject);
 											}
 										}
 										// ates has no stage branch above, so no crack stage is
 										// recorded. It breaks at the 0.25 s gate and adds to
 										// atessayi.
-										if (hit1.transform.name == "ates(Clone)") {
+										if (hit.transform.name == "ates(Clone)") {
 											
 											kirmasuresi = 0;
 											baglaaltbar.GetComponent<alttakibar>().atessayi = baglaaltbar.GetComponent<alttakibar>().atessayi + 1;
-											Destroy(hit1.collider.gameObject);
+											Destroy(hit.collider.gameObject);
 										}
 									}
 								}
@@ -707,16 +707,16 @@ public class duzenparcala : MonoBehaviour {
 	/// starts over this object's GUI element or collider.
 	/// </summary>
 	public virtual void OnMouseDown () {
-		RaycastHit hit2 = new RaycastHit();
-		Ray ray2 = Camera.main.ScreenPointToRay(new Vector3(Screen.width / 2, Screen.height / 2, 1));
+		RaycastHit hit = new RaycastHit();
+		Ray ray = Camera.main.ScreenPointToRay(new Vector3(Screen.width / 2, Screen.height / 2, 1));
 		
-		if (Physics.Raycast(ray2, out hit2, 5)) {
-			if (hit2.transform.name != "kirilmaz(Clone)") {
-				if (hit2.transform.name != "PLAYER") {
+		if (Physics.Raycast(ray, out hit, 5)) {
+			if (hit.transform.name != "kirilmaz(Clone)") {
+				if (hit.transform.name != "PLAYER") {
 					// This uses the same name list as the touch tap, so the two inputs spawn the
 					// effect on the same blocks.
-					if (hit2.transform.name == "cimen(Clone)" || hit2.transform.name == "toprak(Clone)" || hit2.transform.name == "tas0(Clone)" || hit2.transform.name == "tas0kirmizi(Clone)" || hit2.transform.name == "tas0mavi(Clone)" || hit2.transform.name == "tas0krem(Clone)" || hit2.transform.name == "tas0turkuaz(Clone)" || hit2.transform.name == "tas0siyah(Clone)" || hit2.transform.name == "tas0sari(Clone)" || hit2.transform.name == "cam(Clone)" || hit2.transform.name == "depo(Clone)" || hit2.transform.name == "odun(Clone)" || hit2.transform.name == "tas(Clone)" || hit2.transform.name == "uretim(Clone)" || hit2.transform.name == "yaprak(Clone)") {
-						Instantiate(kirilis1, hit2.transform.position, Quaternion.identity);
+					if (hit.transform.name == "cimen(Clone)" || hit.transform.name == "toprak(Clone)" || hit.transform.name == "tas0(Clone)" || hit.transform.name == "tas0kirmizi(Clone)" || hit.transform.name == "tas0mavi(Clone)" || hit.transform.name == "tas0krem(Clone)" || hit.transform.name == "tas0turkuaz(Clone)" || hit.transform.name == "tas0siyah(Clone)" || hit.transform.name == "tas0sari(Clone)" || hit.transform.name == "cam(Clone)" || hit.transform.name == "depo(Clone)" || hit.transform.name == "odun(Clone)" || hit.transform.name == "tas(Clone)" || hit.transform.name == "uretim(Clone)" || hit.transform.name == "yaprak(Clone)") {
+						Instantiate(kirilis1, hit.transform.position, Quaternion.identity);
 					}
 				}
 			}
@@ -728,12 +728,12 @@ public class duzenparcala : MonoBehaviour {
 	/// </summary>
 	public virtual void OnMouseDrag () {
 		guiTexture.texture = duzenparcala2;
-		RaycastHit hit3 = new RaycastHit();
-		Ray ray3 = Camera.main.ScreenPointToRay(new Vector3(Screen.width / 2, Screen.height / 2, 1));
+		RaycastHit hit = new RaycastHit();
+		Ray ray = Camera.main.ScreenPointToRay(new Vector3(Screen.width / 2, Screen.height / 2, 1));
 		
-		if (Physics.Raycast(ray3, out hit3, 5)) {
-			if (hit3.transform.name != "kirilmaz(Clone)") {
-				if (hit3.transform.name != "PLAYER") {
+		if (Physics.Raycast(ray, out hit, 5)) {
+			if (hit.transform.name != "kirilmaz(Clone)") {
+				if (hit.transform.name != "PLAYER") {
 					// Time accumulates here in the same shared timer used by the touch path, so
 					// touch and mouse holds add to one value.
 					kirmasuresi += Time.deltaTime;
@@ -741,7 +741,7 @@ public class duzenparcala : MonoBehaviour {
 					
 					// These stage thresholds match the touch path. Changing one path's timings
 					// without the other makes mouse and touch breaks differ.
-					if (hit3.transform.name == "cimen(Clone)") {
+					if (hit.transform.name == "cimen(Clone)") {
 						if (kirmasuresi >= 0.1f) {
 							
 							if (kirmasuresi <= 2) {
@@ -771,7 +771,7 @@ public class duzenparcala : MonoBehaviour {
 							PlayerPrefs.SetInt("kirilisyok",1);
 						}
 					}
-					else if (hit3.transform.name == "toprak(Clone)") {
+					else if (hit.transform.name == "toprak(Clone)") {
 						if (kirmasuresi >= 0.1f) {
 							
 							if (kirmasuresi <= 2) {
@@ -801,7 +801,7 @@ public class duzenparcala : MonoBehaviour {
 							PlayerPrefs.SetInt("kirilisyok",1);
 						}
 					}
-					else if (hit3.transform.name == "tas0(Clone)") {
+					else if (hit.transform.name == "tas0(Clone)") {
 						if (kirmasuresi >= 0.16f) {
 							
 							if (kirmasuresi <= 0.32f) {
@@ -831,7 +831,7 @@ public class duzenparcala : MonoBehaviour {
 							PlayerPrefs.SetInt("kirilisyok",1);
 						}
 					}
-					else if (hit3.transform.name == "tas(Clone)") {
+					else if (hit.transform.name == "tas(Clone)") {
 							if (kirmasuresi >= 0.16f) {
 								
 								if (kirmasuresi <= 0.32f) {
@@ -861,7 +861,7 @@ public class duzenparcala : MonoBehaviour {
 								PlayerPrefs.SetInt("kirilisyok",1);
 							}
 					}
-					else if (hit3.transform.name == "tas0siyah(Clone)") {
+					else if (hit.transform.name == "tas0siyah(Clone)") {
 							if (kirmasuresi >= 0.3f) {
 								
 								if (kirmasuresi <= 0.6f) {
@@ -891,7 +891,7 @@ public class duzenparcala : MonoBehaviour {
 								PlayerPrefs.SetInt("kirilisyok",1);
 							}
 					}
-					else if (hit3.transform.name == "tas0krem(Clone)") {
+					else if (hit.transform.name == "tas0krem(Clone)") {
 							if (kirmasuresi >= 0.3f) {
 								
 								if (kirmasuresi <= 0.6f) {
@@ -921,7 +921,7 @@ public class duzenparcala : MonoBehaviour {
 								PlayerPrefs.SetInt("kirilisyok",1);
 							}
 					}
-					else if (hit3.transform.name == "tas0sari(Clone)") {
+					else if (hit.transform.name == "tas0sari(Clone)") {
 							if (kirmasuresi >= 0.4f) {
 								if (kirmasuresi <= 0.8f) {
 									
@@ -950,37 +950,7 @@ public class duzenparcala : MonoBehaviour {
 								PlayerPrefs.SetInt("kirilisyok",1);
 							}
 					}
-					else if (hit3.transform.name == "tas0mavi(Clone)") {
-							if (kirmasuresi >= 0.4f) {
-								
-								if (kirmasuresi <= 0.8f) {
-									
-									PlayerPrefs.SetInt("kiriliskatman",2);
-								}
-							}
-							if (kirmasuresi >= 0.8f) {
-								
-								if (kirmasuresi <= 1.2f) {
-									PlayerPrefs.SetInt("kiriliskatman",3);
-								}
-							}
-							if (kirmasuresi >= 1.2f) {
-								
-								if (kirmasuresi <= 1.6f) {
-									PlayerPrefs.SetInt("kiriliskatman",4);
-								}
-							}
-							if (kirmasuresi >= 1.6f) {
-								
-								if (kirmasuresi <= 1.985f) {
-									PlayerPrefs.SetInt("kiriliskatman",5);
-								}
-							}
-							if (kirmasuresi >= 1.985f) {
-								PlayerPrefs.SetInt("kirilisyok",1);
-							}
-					}
-					else if (hit3.transform.name == "tas0kirmizi(Clone)") {
+					else if (hit.transform.name == "tas0mavi(Clone)") {
 							if (kirmasuresi >= 0.4f) {
 								
 								if (kirmasuresi <= 0.8f) {
@@ -1010,7 +980,37 @@ public class duzenparcala : MonoBehaviour {
 								PlayerPrefs.SetInt("kirilisyok",1);
 							}
 					}
-					else if (hit3.transform.name == "tas0turkuaz(Clone)") {
+					else if (hit.transform.name == "tas0kirmizi(Clone)") {
+							if (kirmasuresi >= 0.4f) {
+								
+								if (kirmasuresi <= 0.8f) {
+									
+									PlayerPrefs.SetInt("kiriliskatman",2);
+								}
+							}
+							if (kirmasuresi >= 0.8f) {
+								
+								if (kirmasuresi <= 1.2f) {
+									PlayerPrefs.SetInt("kiriliskatman",3);
+								}
+							}
+							if (kirmasuresi >= 1.2f) {
+								
+								if (kirmasuresi <= 1.6f) {
+									PlayerPrefs.SetInt("kiriliskatman",4);
+								}
+							}
+							if (kirmasuresi >= 1.6f) {
+								
+								if (kirmasuresi <= 1.985f) {
+									PlayerPrefs.SetInt("kiriliskatman",5);
+								}
+							}
+							if (kirmasuresi >= 1.985f) {
+								PlayerPrefs.SetInt("kirilisyok",1);
+							}
+					}
+					else if (hit.transform.name == "tas0turkuaz(Clone)") {
 							if (kirmasuresi >= 0.5f) {
 								
 								if (kirmasuresi <= 1) {
@@ -1040,7 +1040,7 @@ public class duzenparcala : MonoBehaviour {
 								PlayerPrefs.SetInt("kirilisyok",1);
 							}
 					}
-					else if (hit3.transform.name == "depo(Clone)") {
+					else if (hit.transform.name == "depo(Clone)") {
 							if (kirmasuresi >= 0.16f) {
 								
 								if (kirmasuresi <= 0.32f) {
@@ -1068,37 +1068,7 @@ public class duzenparcala : MonoBehaviour {
 								PlayerPrefs.SetInt("kirilisyok",1);
 							}
 					}
-					else if (hit3.transform.name == "uretim(Clone)") {
-							if (kirmasuresi >= 0.16f) {
-								
-								if (kirmasuresi <= 0.32f) {
-									
-									PlayerPrefs.SetInt("kiriliskatman",2);
-								}
-							}
-							if (kirmasuresi >= 0.32f) {
-								
-								if (kirmasuresi <= 0.48f) {
-									PlayerPrefs.SetInt("kiriliskatman",3);
-								}
-							}
-							if (kirmasuresi >= 0.48f) {
-								
-								if (kirmasuresi <= 0.64f) {
-									PlayerPrefs.SetInt("kiriliskatman",4);
-								}
-							}
-							if (kirmasuresi >= 0.64f) {
-								
-								if (kirmasuresi <= 0.785f) {
-									PlayerPrefs.SetInt("kiriliskatman",5);
-								}
-							}
-							if (kirmasuresi >= 0.785f) {
-								PlayerPrefs.SetInt("kirilisyok",1);
-							}
-					}
-					else if (hit3.transform.name == "odun(Clone)") {
+					else if (hit.transform.name == "uretim(Clone)") {
 							if (kirmasuresi >= 0.16f) {
 								
 								if (kirmasuresi <= 0.32f) {
@@ -1128,7 +1098,37 @@ public class duzenparcala : MonoBehaviour {
 								PlayerPrefs.SetInt("kirilisyok",1);
 							}
 					}
-					else if (hit3.transform.name == "cam(Clone)") {
+					else if (hit.transform.name == "odun(Clone)") {
+							if (kirmasuresi >= 0.16f) {
+								
+								if (kirmasuresi <= 0.32f) {
+									
+									PlayerPrefs.SetInt("kiriliskatman",2);
+								}
+							}
+							if (kirmasuresi >= 0.32f) {
+								
+								if (kirmasuresi <= 0.48f) {
+									PlayerPrefs.SetInt("kiriliskatman",3);
+								}
+							}
+							if (kirmasuresi >= 0.48f) {
+								
+								if (kirmasuresi <= 0.64f) {
+									PlayerPrefs.SetInt("kiriliskatman",4);
+								}
+							}
+							if (kirmasuresi >= 0.64f) {
+								
+								if (kirmasuresi <= 0.785f) {
+									PlayerPrefs.SetInt("kiriliskatman",5);
+								}
+							}
+							if (kirmasuresi >= 0.785f) {
+								PlayerPrefs.SetInt("kirilisyok",1);
+							}
+					}
+					else if (hit.transform.name == "cam(Clone)") {
 							if (kirmasuresi >= 0.05f) {
 								if (kirmasuresi <= 1) {
 									PlayerPrefs.SetInt("kiriliskatman",2);
@@ -1156,7 +1156,7 @@ public class duzenparcala : MonoBehaviour {
 								PlayerPrefs.SetInt("kirilisyok",1);
 							}
 					}
-					else if (hit3.transform.name == "yaprak(Clone)") {
+					else if (hit.transform.name == "yaprak(Clone)") {
 							if (kirmasuresi >= 0.05f) {
 								if (kirmasuresi <= 1) {
 									PlayerPrefs.SetInt("kiriliskatman",2);
@@ -1189,125 +1189,125 @@ public class duzenparcala : MonoBehaviour {
 		}
 		// The gate is checked before raycasting again, so below 0.25 s no second raycast is made.
 		if (kirmasuresi >= 0.25f) {
-			if (Physics.Raycast(ray3, out hit3, 5)) {
-				if (hit3.transform.name != "kirilmaz(Clone)") {
-					if (hit3.transform.name != "PLAYER") {
+			if (Physics.Raycast(ray, out hit, 5)) {
+				if (hit.transform.name != "kirilmaz(Clone)") {
+					if (hit.transform.name != "PLAYER") {
 						// Break times and rewards here must stay the same as in the touch path so
 						// both inputs give the same result.
-						if (hit3.transform.name == "cimen(Clone)") {
+						if (hit.transform.name == "cimen(Clone)") {
 							if (kirmasuresi >= 0.5f) {
 								
 								kirmasuresi = 0;
 								baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 2;
 								baglaaltbar.GetComponent<alttakibar>().topraksayi = baglaaltbar.GetComponent<alttakibar>().topraksayi + 1;
-								Destroy(hit3.collider.gameObject);
+								Destroy(hit.collider.gameObject);
 							}
 						}
-						if (hit3.transform.name == "toprak(Clone)") {
+						if (hit.transform.name == "toprak(Clone)") {
 							if (kirmasuresi >= 0.5f) {
 								kirmasuresi = 0;
 								baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 2;
 								baglaaltbar.GetComponent<alttakibar>().topraksayi = baglaaltbar.GetComponent<alttakibar>().topraksayi + 1;
-								Destroy(hit3.collider.gameObject);
+								Destroy(hit.collider.gameObject);
 							}
 						}
-						if (hit3.transform.name == "tas(Clone)") {
+						if (hit.transform.name == "tas(Clone)") {
 							if (kirmasuresi >= 0.8f) {
 								kirmasuresi = 0;
 								baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 3;
 								baglaaltbar.GetComponent<alttakibar>().tassayi = baglaaltbar.GetComponent<alttakibar>().tassayi + 1;
-								Destroy(hit3.collider.gameObject);
+								Destroy(hit.collider.gameObject);
 							}
 						}
-						if (hit3.transform.name == "tas0(Clone)") {
+						if (hit.transform.name == "tas0(Clone)") {
 							if (kirmasuresi >= 0.8f) {
 								
 								kirmasuresi = 0;
 								baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 3;
 								baglaaltbar.GetComponent<alttakibar>().tassayi = baglaaltbar.GetComponent<alttakibar>().tassayi + 1;
-								Destroy(hit3.collider.gameObject);
+								Destroy(hit.collider.gameObject);
 							}
 						}
-						if (hit3.transform.name == "tas0siyah(Clone)") {
+						if (hit.transform.name == "tas0siyah(Clone)") {
 							if (kirmasuresi >= 1.5f) {
 								kirmasuresi = 0;
 								baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 4;
-								Destroy(hit3.collider.gameObject);
+								Destroy(hit.collider.gameObject);
 							}
 						}
-						if (hit3.transform.name == "tas0krem(Clone)") {
+						if (hit.transform.name == "tas0krem(Clone)") {
 							if (kirmasuresi >= 1.5f) {
 								kirmasuresi = 0;
 								baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 4;
-								Destroy(hit3.collider.gameObject);
+								Destroy(hit.collider.gameObject);
 							}
 						}
-						if (hit3.transform.name == "tas0sari(Clone)") {
+						if (hit.transform.name == "tas0sari(Clone)") {
 							if (kirmasuresi >= 2) {
 								kirmasuresi = 0;
 								baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 6;
-								Destroy(hit3.collider.gameObject);
+								Destroy(hit.collider.gameObject);
 							}
 						}
-						if (hit3.transform.name == "tas0mavi(Clone)") {
+						if (hit.transform.name == "tas0mavi(Clone)") {
 							
 							if (kirmasuresi >= 2) {
 								
 								kirmasuresi = 0;
 								baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 7;
-								Destroy(hit3.collider.gameObject);
+								Destroy(hit.collider.gameObject);
 							}
 						}
-						if (hit3.transform.name == "tas0kirmizi(Clone)") {
+						if (hit.transform.name == "tas0kirmizi(Clone)") {
 							if (kirmasuresi >= 2) {
 								kirmasuresi = 0;
 								baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 7;
-								Destroy(hit3.collider.gameObject);
+								Destroy(hit.collider.gameObject);
 							}
 						}
-						if (hit3.transform.name == "tas0turkuaz(Clone)") {
+						if (hit.transform.name == "tas0turkuaz(Clone)") {
 							if (kirmasuresi >= 2.5f) {
 								kirmasuresi = 0;
 								baglaexp.GetComponent<exp>().tecrube = baglaexp.GetComponent<exp>().tecrube + 8;
-								Destroy(hit3.collider.gameObject);
+								Destroy(hit.collider.gameObject);
 							}
 						}
-						if (hit3.transform.name == "cam(Clone)") {
+						if (hit.transform.name == "cam(Clone)") {
 							kirmasuresi = 0;
 							
 							baglaaltbar.GetComponent<alttakibar>().camsayi = baglaaltbar.GetComponent<alttakibar>().camsayi + 1;
-							Destroy(hit3.collider.gameObject);
+							Destroy(hit.collider.gameObject);
 						}
-						if (hit3.transform.name == "yaprak(Clone)") {
+						if (hit.transform.name == "yaprak(Clone)") {
 							kirmasuresi = 0;
-							Destroy(hit3.collider.gameObject);
+							Destroy(hit.collider.gameObject);
 						}
-						if (hit3.transform.name == "depo(Clone)") {
+						if (hit.transform.name == "depo(Clone)") {
 							if (kirmasuresi >= 0.8f) {
 								
 								kirmasuresi = 0;
 								baglaaltbar.GetComponent<alttakibar>().deposayi = baglaaltbar.GetComponent<alttakibar>().deposayi + 1;
-								Destroy(hit3.collider.gameObject);
+								Destroy(hit.collider.gameObject);
 							}
 						}
-						if (hit3.transform.name == "uretim(Clone)") {
+						if (hit.transform.name == "uretim(Clone)") {
 							if (kirmasuresi >= 0.8f) {
 								kirmasuresi = 0;
 								baglaaltbar.GetComponent<alttakibar>().uretimsayi = baglaaltbar.GetComponent<alttakibar>().uretimsayi + 1;
-								Destroy(hit3.collider.gameObject);
+								Destroy(hit.collider.gameObject);
 							}
 						}
-						if (hit3.transform.name == "odun(Clone)") {
+						if (hit.transform.name == "odun(Clone)") {
 							if (kirmasuresi >= 0.8f) {
 								kirmasuresi = 0;
 								baglaaltbar.GetComponent<alttakibar>().odunsayi = baglaaltbar.GetComponent<alttakibar>().odunsayi + 1;
-								Destroy(hit3.collider.gameObject);
+								Destroy(hit.collider.gameObject);
 							}
 						}
-						if (hit3.transform.name == "ates(Clone)") {
+						if (hit.transform.name == "ates(Clone)") {
 							kirmasuresi = 0;
 							baglaaltbar.GetComponent<alttakibar>().atessayi = baglaaltbar.GetComponent<alttakibar>().atessayi + 1;
-							Destroy(hit3.collider.gameObject);
+							Destroy(hit.collider.gameObject);
 						}
 					}
 				}
