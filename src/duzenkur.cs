@@ -34,22 +34,22 @@ public class duzenkur : MonoBehaviour {
 		}
 		// Every active touch is checked. A touch that is moving over the button neither shows the
 		// pressed look nor places a block.
-		foreach (Touch ua in Input.touches)
+		foreach (Touch touch in Input.touches)
 		{
-			if (ua.phase == TouchPhase.Stationary && buton.HitTest (ua.position ))
+			if (touch.phase == TouchPhase.Stationary && buton.HitTest (touch.position ))
 			{
 				guiTexture.texture= duzenkur2;
-				parmak = ua.fingerId;
+				parmak = touch.fingerId;
 			}
-			else if (ua.phase == TouchPhase.Ended && buton.HitTest (ua.position))
+			else if (touch.phase == TouchPhase.Ended && buton.HitTest (touch.position))
 			{
 				guiTexture.texture= e;
 				
-				RaycastHit r= new RaycastHit();
-				Ray v= Camera.main.ScreenPointToRay (new Vector3 (Screen.width / 2, Screen.height / 2, 1));
+				RaycastHit hit= new RaycastHit();
+				Ray ray= Camera.main.ScreenPointToRay (new Vector3 (Screen.width / 2, Screen.height / 2, 1));
 				// The cast length of 5 is the building reach; looking at nothing closer places
 				// nothing.
-				if(Physics.Raycast (v,out r,5)){
+				if(Physics.Raycast (ray,out hit,5)){
 				if(bloknumara == 1){
 				// A block is placed only while its stock is at least 1, and the stock drops by one
 				// only after the instance is created.
@@ -57,63 +57,63 @@ public class duzenkur : MonoBehaviour {
 					// The block goes at the centre of the hit object plus one face normal, not at
 					// the hit point. This lands it in the next unit cell on the face looked at,
 					// assuming blocks are one unit wide and centred on their transform.
-					Instantiate (cam, r.transform.position + r.normal, Quaternion.identity);
+					Instantiate (cam, hit.transform.position + hit.normal, Quaternion.identity);
 					baglaaltbar.GetComponent<alttakibar>().camsayi = baglaaltbar.GetComponent<alttakibar>().camsayi - 1;
 					}} 
 				else if (bloknumara == 2){
 					if(baglaaltbar.GetComponent<alttakibar>().deposayi >= 1){
-					Instantiate (depo, r.transform.position + r.normal, Quaternion.identity);
+					Instantiate (depo, hit.transform.position + hit.normal, Quaternion.identity);
 					baglaaltbar.GetComponent<alttakibar>().deposayi = baglaaltbar.GetComponent<alttakibar>().deposayi - 1;
 					}}
 				else if (bloknumara == 3){
 					if(baglaaltbar.GetComponent<alttakibar>().odunsayi >= 1){
-					Instantiate (odun, r.transform.position + r.normal, Quaternion.identity);
+					Instantiate (odun, hit.transform.position + hit.normal, Quaternion.identity);
 					baglaaltbar.GetComponent<alttakibar>().odunsayi = baglaaltbar.GetComponent<alttakibar>().odunsayi - 1;
 					}}
 				else if (bloknumara == 4){
 					if(baglaaltbar.GetComponent<alttakibar>().tassayi >= 1){
-					Instantiate (tas, r.transform.position + r.normal, Quaternion.identity);
+					Instantiate (tas, hit.transform.position + hit.normal, Quaternion.identity);
 					baglaaltbar.GetComponent<alttakibar>().tassayi = baglaaltbar.GetComponent<alttakibar>().tassayi - 1;
 					}}
 				else if (bloknumara == 5){
 					// The coloured stone variants 5 to 10 place without touching any stock.
-					Instantiate (tas0kirmizi, r.transform.position + r.normal, Quaternion.identity);
+					Instantiate (tas0kirmizi, hit.transform.position + hit.normal, Quaternion.identity);
 					}
 				else if (bloknumara == 6){
-					Instantiate (tas0krem, r.transform.position + r.normal, Quaternion.identity);
+					Instantiate (tas0krem, hit.transform.position + hit.normal, Quaternion.identity);
 					}
 				else if (bloknumara == 7){
-					Instantiate (tas0mavi, r.transform.position + r.normal, Quaternion.identity);
+					Instantiate (tas0mavi, hit.transform.position + hit.normal, Quaternion.identity);
 					}
 				else if (bloknumara == 8){
-					Instantiate (tas0sari, r.transform.position + r.normal, Quaternion.identity);
+					Instantiate (tas0sari, hit.transform.position + hit.normal, Quaternion.identity);
 					}
 				else if (bloknumara == 9){
-					Instantiate (tas0siyah, r.transform.position + r.normal, Quaternion.identity);
+					Instantiate (tas0siyah, hit.transform.position + hit.normal, Quaternion.identity);
 					}
 				else if (bloknumara == 10){
-					Instantiate (tas0turkuaz, r.transform.position + r.normal, Quaternion.identity);
+					Instantiate (tas0turkuaz, hit.transform.position + hit.normal, Quaternion.identity);
 					}
 				else if (bloknumara == 11){
 					if(baglaaltbar.GetComponent<alttakibar>().topraksayi >= 1){
-					Instantiate (toprak, r.transform.position + r.normal, Quaternion.identity);
+					Instantiate (toprak, hit.transform.position + hit.normal, Quaternion.identity);
 					baglaaltbar.GetComponent<alttakibar>().topraksayi = baglaaltbar.GetComponent<alttakibar>().topraksayi - 1;
 					}}
 				else if (bloknumara == 12){
 					if(baglaaltbar.GetComponent<alttakibar>().uretimsayi >= 1){
-					Instantiate (uretim, r.transform.position + r.normal, Quaternion.identity);
+					Instantiate (uretim, hit.transform.position + hit.normal, Quaternion.identity);
 					baglaaltbar.GetComponent<alttakibar>().uretimsayi = baglaaltbar.GetComponent<alttakibar>().uretimsayi - 1;
 					}}
 				else if (bloknumara == 13){
 					if(baglaaltbar.GetComponent<alttakibar>().atessayi >= 1){
-					Instantiate (ates, r.transform.position + r.normal, Quaternion.identity);
+					Instantiate (ates, hit.transform.position + hit.normal, Quaternion.identity);
 					baglaaltbar.GetComponent<alttakibar>().atessayi = baglaaltbar.GetComponent<alttakibar>().atessayi - 1;
 					}}
 				}
 			}
 			// The finger that showed the pressed look takes it back when it ends or is cancelled
 			// off the button, and places nothing.
-			else if ((ua.phase == TouchPhase.Ended || ua.phase == TouchPhase.Canceled) && ua.fingerId == parmak)
+			else if ((touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled) && touch.fingerId == parmak)
 			{
 				guiTexture.texture= e;
 			}
@@ -157,60 +157,60 @@ public class duzenkur : MonoBehaviour {
 	public void  hOnMouseUp (){
 		guiTexture.texture = e;
 		
-		RaycastHit r= new RaycastHit();
-		Ray v= Camera.main.ScreenPointToRay (new Vector3 (Screen.width / 2, Screen.height / 2, 1));
-		if(Physics.Raycast (v,out r,5)){
+		RaycastHit hit= new RaycastHit();
+		Ray ray= Camera.main.ScreenPointToRay (new Vector3 (Screen.width / 2, Screen.height / 2, 1));
+		if(Physics.Raycast (ray,out hit,5)){
 		if(bloknumara == 1){
 		if(baglaaltbar.GetComponent<alttakibar>().camsayi >= 1){
-			Instantiate (cam, r.transform.position + r.normal, Quaternion.identity);
+			Instantiate (cam, hit.transform.position + hit.normal, Quaternion.identity);
 			baglaaltbar.GetComponent<alttakibar>().camsayi = baglaaltbar.GetComponent<alttakibar>().camsayi - 1;
 			}} 
 		else if (bloknumara == 2){
 			if(baglaaltbar.GetComponent<alttakibar>().deposayi >= 1){
-			Instantiate (depo, r.transform.position + r.normal, Quaternion.identity);
+			Instantiate (depo, hit.transform.position + hit.normal, Quaternion.identity);
 			baglaaltbar.GetComponent<alttakibar>().deposayi = baglaaltbar.GetComponent<alttakibar>().deposayi - 1;
 			}}
 		else if (bloknumara == 3){
 			if(baglaaltbar.GetComponent<alttakibar>().odunsayi >= 1){
-			Instantiate (odun, r.transform.position + r.normal, Quaternion.identity);
+			Instantiate (odun, hit.transform.position + hit.normal, Quaternion.identity);
 			baglaaltbar.GetComponent<alttakibar>().odunsayi = baglaaltbar.GetComponent<alttakibar>().odunsayi - 1;
 			}}
 		else if (bloknumara == 4){
 			if(baglaaltbar.GetComponent<alttakibar>().tassayi >= 1){
-			Instantiate (tas, r.transform.position + r.normal, Quaternion.identity);
+			Instantiate (tas, hit.transform.position + hit.normal, Quaternion.identity);
 			baglaaltbar.GetComponent<alttakibar>().tassayi = baglaaltbar.GetComponent<alttakibar>().tassayi - 1;
 			}}
 		else if (bloknumara == 5){
-			Instantiate (tas0kirmizi, r.transform.position + r.normal, Quaternion.identity);
+			Instantiate (tas0kirmizi, hit.transform.position + hit.normal, Quaternion.identity);
 			}
 		else if (bloknumara == 6){
-			Instantiate (tas0krem, r.transform.position + r.normal, Quaternion.identity);
+			Instantiate (tas0krem, hit.transform.position + hit.normal, Quaternion.identity);
 			}
 		else if (bloknumara == 7){
-			Instantiate (tas0mavi, r.transform.position + r.normal, Quaternion.identity);
+			Instantiate (tas0mavi, hit.transform.position + hit.normal, Quaternion.identity);
 			}
 		else if (bloknumara == 8){
-			Instantiate (tas0sari, r.transform.position + r.normal, Quaternion.identity);
+			Instantiate (tas0sari, hit.transform.position + hit.normal, Quaternion.identity);
 			}
 		else if (bloknumara == 9){
-			Instantiate (tas0siyah, r.transform.position + r.normal, Quaternion.identity);
+			Instantiate (tas0siyah, hit.transform.position + hit.normal, Quaternion.identity);
 			}
 		else if (bloknumara == 10){
-			Instantiate (tas0turkuaz, r.transform.position + r.normal, Quaternion.identity);
+			Instantiate (tas0turkuaz, hit.transform.position + hit.normal, Quaternion.identity);
 			}
 		else if (bloknumara == 11){
 			if(baglaaltbar.GetComponent<alttakibar>().topraksayi >= 1){
-			Instantiate (toprak, r.transform.position + r.normal, Quaternion.identity);
+			Instantiate (toprak, hit.transform.position + hit.normal, Quaternion.identity);
 			baglaaltbar.GetComponent<alttakibar>().topraksayi = baglaaltbar.GetComponent<alttakibar>().topraksayi - 1;
 			}}
 		else if (bloknumara == 12){
 			if(baglaaltbar.GetComponent<alttakibar>().uretimsayi >= 1){
-			Instantiate (uretim, r.transform.position + r.normal, Quaternion.identity);
+			Instantiate (uretim, hit.transform.position + hit.normal, Quaternion.identity);
 			baglaaltbar.GetComponent<alttakibar>().uretimsayi = baglaaltbar.GetComponent<alttakibar>().uretimsayi - 1;
 			}}
 		else if (bloknumara == 13){
 			if(baglaaltbar.GetComponent<alttakibar>().atessayi >= 1){
-			Instantiate (ates, r.transform.position + r.normal, Quaternion.identity);
+			Instantiate (ates, hit.transform.position + hit.normal, Quaternion.identity);
 			baglaaltbar.GetComponent<alttakibar>().atessayi = baglaaltbar.GetComponent<alttakibar>().atessayi - 1;
 			}}
 		}
