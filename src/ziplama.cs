@@ -8,17 +8,14 @@ public class ziplama : MonoBehaviour {
     public virtual void Update() {
         // Anything at y -9 or lower, including exactly -9, is moved back to (30, 2, 30).
         if (!(transform.position.y > -9)) {
-            var x = 30;
             var position = transform.position;
-            position.x = x;
+            position.x = 30;
             transform.position = position;
-            var y = 2;
             position = transform.position;
-            position.y = y;
+            position.y = 2;
             transform.position = position;
-            var z = 30;
             position = transform.position;
-            position.z = z;
+            position.z = 30;
             transform.position = position;
         }
     }
