@@ -55,7 +55,7 @@ public class yuruileri : MonoBehaviour {
         hareket = true;
     }
     public virtual void gOnMouseUp() {
-        guiTexture.texture = this.u;
+        guiTexture.texture = u;
         hareket = false;
     }
     public virtual void Main() {
