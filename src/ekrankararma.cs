@@ -5,9 +5,9 @@ public class ekrankararma : MonoBehaviour {
     public virtual void Start() {
     }
     /// <summary>
-    /// -1 is SleepTimeout.NeverSleep. It is reapplied every frame.
+    /// The screen never dims. This is reapplied every frame.
     /// </summary>
-    public virtual void Update() => Screen.sleepTimeout = -1;
+    public virtual void Update() => Screen.sleepTimeout = SleepTimeout.NeverSleep;
     public virtual void Main() {
     }
 }
