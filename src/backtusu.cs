@@ -8,6 +8,4 @@ public class backtusu : MonoBehaviour {
         // On Android the back key arrives as KeyCode.Escape.
         if (Input.GetKeyDown(KeyCode.Escape)) Application.Quit();
     }
-    public virtual void Main() {
-    }
 }

@@ -1324,6 +1324,4 @@ public class duzenparcala : MonoBehaviour {
 		kirmasuresi = 0;
 		guiTexture.texture = f;
 	}
-	public virtual void Main () {
-	}
 }

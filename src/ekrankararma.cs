@@ -8,6 +8,4 @@ public class ekrankararma : MonoBehaviour {
     /// The screen never dims. This is reapplied every frame.
     /// </summary>
     public virtual void Update() => Screen.sleepTimeout = SleepTimeout.NeverSleep;
-    public virtual void Main() {
-    }
 }

@@ -58,6 +58,4 @@ public class yuruileri : MonoBehaviour {
         guiTexture.texture = u;
         hareket = false;
     }
-    public virtual void Main() {
-    }
 }

@@ -23,6 +23,4 @@ public class ziplama : MonoBehaviour {
     /// Any collision counts as landing. baglayonzipla must carry a yonzipla component.
     /// </summary>
     public virtual void OnCollisionEnter(Collision hit) => baglayonzipla.GetComponent<yonzipla>().yerdemi = true;
-    public virtual void Main() {
-    }
 }
