@@ -52,12 +52,10 @@ public class duzenparcala : MonoBehaviour {
 		{
 			var touches = Input.touches;
 			{
-				var i = 0;
-				var count = touches.Length;
 				// Every touch is handled in the same frame. Each stationary touch over the button
 				// adds a full deltaTime, so two fingers resting on it fill the timer twice as
 				// fast.
-				for (; i < count; i++) {
+				for (var i = 0; i < touches.Length; i++) {
 					
 					if (touches[i].phase == TouchPhase.Began) {
 						if (buton.HitTest(touches[i].position)) {
